@@ -116,7 +116,7 @@ namespace Obsalin
                 v = 3;
                 // Save the settings - UI Thread
                 Session.Cfg.Username = Username.Text;
-                Session.Cfg.Password = Password.Text.EncryptRSA("");
+                Session.Cfg.Password = Password.Text.EncryptRSA("YOUR_RSA_KEY");
                 Session.Cfg.IsSaveOnlyHasPhone = IsSaveOnlyHasPhone.Checked;
                 Session.Cfg.IntervalListMin = Convert.ToInt32( IntervalListMin.Text );
                 Session.Cfg.IntervalListMax = Convert.ToInt32( IntervalListMax.Text );
