@@ -130,6 +130,7 @@ namespace Obsalin
             catch ( Exception ex )
             {
                 App.Debug( $"BtnOK_Click Error at {v}: " + ex.Message, "71b870844368" );
+                DialogResult = DialogResult.None;
             }
         }
 

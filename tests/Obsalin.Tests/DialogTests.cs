@@ -99,25 +99,48 @@ namespace Obsalin.Tests
         }
 
         [Fact]
-        public void OkReportsAnIntervalThatIsNoNumberAndKeepsTheIntervals()
+        public void OkReportsAnIntervalThatIsNoNumberAndKeepsTheDialogOpenToMendIt()
         {
             var session = NewSession();
             var errors = new StringWriter();
             var stderr = Console.Error;
-            Console.SetError( errors );
-            try
+            int clicks = 0, minAfterError = 0, maxAfterError = 0;
+            var timer = new Timer { Interval = 100 };
+            timer.Tick += ( s, e ) =>
             {
-                using (var form = Open( session ))
+                var form = App.TranslateForms.Last();
+                clicks++;
+                if (clicks == 1)
                 {
                     Find<TextBox>( form, "IntervalListMin" ).Text = "satu";
                     Find<TextBox>( form, "IntervalDetailMax" ).Text = "9";
                     Find<Button>( form, "btnOK" ).PerformClick();
+                    minAfterError = session.Cfg.IntervalListMin;
+                    maxAfterError = session.Cfg.IntervalDetailMax;
+                    return;
                 }
+                timer.Stop();
+                Find<TextBox>( form, "IntervalListMin" ).Text = "2";
+                Find<Button>( form, "btnOK" ).PerformClick();
+            };
+            Console.SetError( errors );
+            DialogResult result;
+            try
+            {
+                timer.Start();
+                using (var form = new FrmDaldeRenSetting( session ))
+                    result = form.ShowDialog();
             }
-            finally { Console.SetError( stderr ); }
+            finally
+            {
+                timer.Stop();
+                Console.SetError( stderr );
+            }
             Assert.Contains( "BtnOK_Click Error at 3: ", errors.ToString() );
-            Assert.Equal( 1, session.Cfg.IntervalListMin );
-            Assert.Equal( 5, session.Cfg.IntervalDetailMax );
+            Assert.Equal( new[] { 1, 5 }, new[] { minAfterError, maxAfterError } );
+            Assert.Equal( 2, clicks );
+            Assert.Equal( DialogResult.OK, result );
+            Assert.Equal( new[] { 2, 9 }, new[] { session.Cfg.IntervalListMin, session.Cfg.IntervalDetailMax } );
         }
 
         [Fact]
