@@ -193,7 +193,7 @@ namespace Obsalin
             string result = "";
             try
             {
-                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace( ",", "" );
+                FilterPhoneInitial.Text = FilterPhoneInitial.Text.Replace( " ", "" );
                 Session.Cfg.FilterPhoneInitial = FilterPhoneInitial.Text;
                 if (!string.IsNullOrEmpty( PhoneFormat.Text ) && !string.IsNullOrEmpty( FilterPhoneInitial.Text ))
                 {

@@ -178,9 +178,8 @@ namespace Obsalin.Tests
 
                 Find<ComboBox>( form, "PhoneFormat" ).SelectedIndex = 0;
                 initial.Text = "8,1";
-                Assert.Equal( "81", initial.Text );
-                Assert.Equal( "Phone LIKE '+6281%' 或者 " + CT.Current.PhoneInitial, info.Text );
-                Assert.Equal( "81", session.Cfg.FilterPhoneInitial );
+                Assert.Equal( "Phone LIKE '+628%' OR Phone LIKE '+621%' 或者 " + CT.Current.PhoneInitial, info.Text );
+                Assert.Equal( "8,1", session.Cfg.FilterPhoneInitial );
                 Assert.Equal( Find<ComboBox>( form, "PhoneFormat" ).Items[0], session.Cfg.PhoneFormat );
 
                 initial.Text = "";
