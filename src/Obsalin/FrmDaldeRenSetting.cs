@@ -7,6 +7,9 @@ using Sunny.UI;
 
 namespace Obsalin
 {
+    /// <summary>
+    /// 设置窗口
+    /// </summary>
     public partial class FrmDaldeRenSetting : UIEditForm
     {
         AppSession Session;

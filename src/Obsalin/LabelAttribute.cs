@@ -1,16 +1,4 @@
 using System;
-using Sunny.UI;
-
-
-namespace Obsalin
-{
-    /// <summary>
-    /// 设置窗口
-    /// </summary>
-    public partial class FrmDaldeRenSetting : UIEditForm
-    {
-    }
-}
 
 /// <summary>
 /// 显示标签特性
